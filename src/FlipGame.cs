@@ -1,0 +1,37 @@
+using UnityEngine;
+
+public class FlipGame : MonoBehaviour {
+
+	#region Variable Declaration
+	private SpawnScript spawn;
+	private MoveCharacter moveChar;
+	private CamerRunnerScript camerarunner;
+	public GameObject character;
+	private bool isFlipClicked;
+	#endregion
+
+	#region Methods
+	/// <summary>
+	/// Each contact with the player rotates the character by one degree about the x axis.
+	/// </summary>
+	void OnCollisionEnter(Collision other) {
+		
+		if(other.gameObject.tag == "Player") 
+		{
+			// isFlipClicked is never set here, so as written only the first branch runs.
+			if(!isFlipClicked){
+				Debug.Log ("I am in");
+				SpawnScript.isColliderClicked = true;
+				MoveCharacter.isColliderClicked = true;
+				CamerRunnerScript.isFlipColliderClicked = true;
+				character.transform.Rotate(Vector3.left);
+			}else{
+				SpawnScript.isColliderClicked = false;
+				MoveCharacter.isColliderClicked = false;
+				CamerRunnerScript.isFlipColliderClicked = false;
+				character.transform.Rotate(Vector3.right);
+			}
+		}
+	}
+	#endregion
+}
