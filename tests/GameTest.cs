@@ -22,11 +22,12 @@ public abstract class GameTest
 		game = new Game(newDevice);
 	}
 
-	/// <summary>From the menu into Rumbo's run, as a player gets there.</summary>
+	/// <summary>From the menu into Rumbo's run, as a player gets there, until what its spawners made has started.</summary>
 	protected void StartRun()
 	{
 		game.Tap("onTapToPlayClick");
 		game.Tap("onSelectCharacter");
+		game.Step();
 	}
 
 	/// <summary>A copy of the prefab of that name that a spawner of the run holds, in the scene.</summary>

@@ -187,7 +187,7 @@ namespace UnityEngine
 
 		static void Send(GameObject go, string message, object argument)
 		{
-			foreach (MonoBehaviour behaviour in go.GetComponents<MonoBehaviour>().Where(Alive))
+			foreach (MonoBehaviour behaviour in go.GetComponents<MonoBehaviour>().Where(b => b.started && Alive(b)))
 				Call(behaviour, message, argument);
 		}
 
