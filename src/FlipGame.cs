@@ -12,13 +12,13 @@ public class FlipGame : MonoBehaviour {
 
 	#region Methods
 	/// <summary>
-	/// Each contact with the player rotates the character by one degree about the x axis.
+	/// Each contact with the player rotates the character by one degree about the x axis, and the
+	/// next one rotates it back.
 	/// </summary>
 	void OnCollisionEnter(Collision other) {
 		
 		if(other.gameObject.tag == "Player") 
 		{
-			// isFlipClicked is never set here, so as written only the first branch runs.
 			if(!isFlipClicked){
 				Debug.Log ("I am in");
 				SpawnScript.isColliderClicked = true;
@@ -31,6 +31,7 @@ public class FlipGame : MonoBehaviour {
 				CamerRunnerScript.isFlipColliderClicked = false;
 				character.transform.Rotate(Vector3.right);
 			}
+			isFlipClicked = !isFlipClicked;
 		}
 	}
 	#endregion

@@ -16,8 +16,7 @@ public class GameOverScript : MonoBehaviour {
 		GUI.Label(new Rect(10, 10, 200, 80), "GAME OVER");
 		GUI.Label(new Rect(Screen.width/2-40, 300, 80, 30), "Score :" + score);
 
-		// Occupies the same rectangle as the score label above, so the two overlap.
-		if(GUI.Button(new Rect(Screen.width/2-40, 300, 80, 30), "Retry ?"))
+		if(GUI.Button(new Rect(Screen.width/2-40, 340, 80, 30), "Retry ?"))
 		{
 			Application.LoadLevel(0);
 		}

@@ -77,9 +77,8 @@ public class HUDScript : MonoBehaviour {
 	}
 	
 	void OnDisable() {
-		// The cast happens before the multiply, and PlayerScore is never assigned here, so this
-		// stores 0.
-		PlayerPrefs.SetInt("Score", (int)PlayerScore * 100);
+		// Saves the HUD's score for the game over screen.
+		PlayerPrefs.SetInt("Score", counter);
 		}
 	#endregion
 }

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// These static sound and music flags are separate from those in MainMenuSceneController. Only the
-/// sound toggle is written to PlayerPrefs.
+/// These static sound and music flags are separate from those in MainMenuSceneController. Both
+/// toggles are written to PlayerPrefs.
 /// </summary>
 public class MainMenuController : MonoBehaviour 
 {
@@ -97,6 +97,7 @@ public class MainMenuController : MonoBehaviour
 		{
 			Debug.Log ("Music Off");
 			musicButton.GetComponent<UIButton>().pressedSprite = "Window";
+			PlayerPrefs.SetInt("setMusic",0);
 			isMusicPlaying =false;
 
 		} 
@@ -104,6 +105,7 @@ public class MainMenuController : MonoBehaviour
 		{
 			Debug.Log ("Music On");
 			musicButton.GetComponent<UIButton>().pressedSprite = "Dark";
+			PlayerPrefs.SetInt("setMusic",1);
 			isMusicPlaying =true;
 		}
 	}

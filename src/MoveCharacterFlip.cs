@@ -12,6 +12,7 @@ public class MoveCharacterFlip : MonoBehaviour {
 
 	int jumpCount = 0;
 	private GameObject prefab;
+	public GameObject bullet;
 
 	int _currentAnimationState = STATE_RUN;
 	string _currentDirection = "left";
@@ -91,6 +92,7 @@ public class MoveCharacterFlip : MonoBehaviour {
 
 		Debug.Log("Shooting");
 
+		prefab = (GameObject)Instantiate(bullet, bullet.transform.position, Quaternion.identity);
 		prefab.SetActive(true);
 		prefab.rigidbody.velocity = Vector3.right * 10;
 		Destroy(prefab, 0.5f);

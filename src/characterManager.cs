@@ -89,8 +89,7 @@ public class characterManager : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// From index 0 this wraps to the last entry and shows the unlock button without calling
-	/// checkCharacterStatus.
+	/// From index 0 this wraps to the last entry.
 	/// </summary>
 	public void onButtonPreviousClick()
 	{
@@ -118,8 +117,7 @@ public class characterManager : MonoBehaviour {
 			currentCharacter = characterArray.Length-1;
 			characterArray[currentCharacter].SetActive(true);
 			gameObjectSelected = characterArray[currentCharacter];
-			unlockButton.SetActive(true);
-			selectCharacterButton.SetActive(false);
+			checkCharacterStatus();
 		}
 	}
 
@@ -465,6 +463,8 @@ public class characterManager : MonoBehaviour {
 
 	public void onButtonBuyClick()
 	{
+		inAppGO.SendMessage("buy250Coins");
+		InvokeRepeating("addInappCoins",0,1);
 	}
 
 }

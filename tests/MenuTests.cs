@@ -128,8 +128,10 @@ public class MenuTests : GameTest
 		Assert.Equal("Window", menu.soundButton.GetComponent<UIButton>().pressedSprite);
 		game.Tap("onSettingsMusicClick");
 		Assert.Equal("Window", menu.musicButton.GetComponent<UIButton>().pressedSprite);
+		Assert.Equal(0, PlayerPrefs.GetInt("setMusic"));
 		game.Tap("onSettingsMusicClick");
 		Assert.Equal("Dark", menu.musicButton.GetComponent<UIButton>().pressedSprite);
+		Assert.Equal(1, PlayerPrefs.GetInt("setMusic"));
 		game.Tap("onTutorialCloseButtonClick");
 		Assert.False(menu.tutorialSprite.activeSelf);
 		game.Tap("onSettingsTutorialClick");

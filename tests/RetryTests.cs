@@ -86,14 +86,18 @@ public class RetryTests : GameTest
 	}
 
 	[Fact]
-	public void GameOverShowsTheSavedScoreAndItsButtonLoadsLevelZero()
+	public void GameOverShowsTheRunsScoreWithItsButtonBelowIt()
 	{
-		PlayerPrefs.SetInt("Score", 42);
 		StartRun();
+		game.Wait(0.5f);
+		HUDScript hud = game.Get<HUDScript>();
+		game.Touch("Destroyer");
 		new GameObject("GameOver").AddComponent<GameOverScript>();
 		game.Step();
-		Assert.Contains("Score :42", PlayerLoop.guiTextsDrawn);
+		Assert.Contains("Score :" + hud.counter, PlayerLoop.guiTextsDrawn);
 		game.Click(Screen.width / 2f, 315f);
+		Assert.Equal("Retry", Application.loadedLevelName);
+		game.Click(Screen.width / 2f, 355f);
 		Assert.Equal("MainMenuScene", Application.loadedLevelName);
 	}
 }

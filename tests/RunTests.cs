@@ -208,13 +208,16 @@ public class RunTests : GameTest
 	}
 
 	[Fact]
-	public void FlipModeRunsJumpsSpawnsMirroredAndFlips()
+	public void FlipModeRunsJumpsFiresSpawnsMirroredAndFlipsBothWays()
 	{
 		StartRun();
 		var runner = new GameObject("FlipRunner");
 		runner.AddComponent<Rigidbody>();
 		runner.AddComponent<Animator>();
-		runner.AddComponent<MoveCharacterFlip>();
+		var move = runner.AddComponent<MoveCharacterFlip>();
+		move.bullet = new GameObject("FlipBullet");
+		move.bullet.AddComponent<Rigidbody>();
+		move.bullet.SetActive(false);
 		var camera = new GameObject("FlipCamera");
 		camera.transform.position = new Vector3(5f, 5f, -10f);
 		camera.AddComponent<CameraRunnerFlip>();
@@ -241,8 +244,17 @@ public class RunTests : GameTest
 		Assert.Equal(new Vector3(0f, 0f, -10f).ToString(), camera.transform.position.ToString());
 		Assert.Contains(game.Objects(), o => o.name == "Cactus" && o.transform.position.x == -10f && o.transform.position.y == -2f);
 
+		game.Key(KeyCode.A);
+		Assert.Equal(10f, game.Objects().Single(o => o.name == "FlipBullet").rigidbody.velocity.x);
+		game.Wait(0.5f);
+		Assert.Equal(0, Count("FlipBullet"));
+		Assert.DoesNotContain("Exception", log.ToString());
+
 		game.Touch("FlipSwitch");
 		Assert.True(SpawnScript.isColliderClicked && MoveCharacter.isColliderClicked && CamerRunnerScript.isFlipColliderClicked);
 		Assert.Equal(-1f, runner.transform.eulerAngles.x);
+		game.Touch("FlipSwitch");
+		Assert.False(SpawnScript.isColliderClicked || MoveCharacter.isColliderClicked || CamerRunnerScript.isFlipColliderClicked);
+		Assert.Equal(0f, runner.transform.eulerAngles.x);
 	}
 }

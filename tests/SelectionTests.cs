@@ -86,4 +86,22 @@ public class SelectionTests : GameTest
 		Assert.Equal("Pinky", Application.loadedLevelName);
 		Assert.Equal("Pinky", PlayerPrefs.GetString("CharacterSelected"));
 	}
+
+	[Fact]
+	public void PreviousWrapsToTheLastHeroWithItsStatus()
+	{
+		PlayerPrefs.SetString("unlockSnowman", "true");
+		game.Tap("onButtonPreviousClick");
+		Shown("Snow Man", true);
+	}
+
+	[Fact]
+	public void BuyAsksTheStoreForCoinsAndRefreshesTheLabel()
+	{
+		game.Tap("onButtonBuyClick");
+		Assert.Contains("SoomlaMessage: OnMarketPurchaseCancelled250_coins", log.ToString());
+		PlayerPrefs.SetInt("totalCoins", 99);
+		game.Wait(1f);
+		Assert.Equal("99", Manager.totalCoinsCount.text);
+	}
 }

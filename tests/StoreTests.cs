@@ -31,4 +31,18 @@ public class StoreTests : GameTest
 		Assert.Equal(1, StoreInventory.GetItemBalance("no_ads"));
 		Assert.Equal(0, PlayerPrefs.GetInt("ads"));
 	}
+
+	[Fact]
+	public void APaidCoinPackIsCreditedAndUnlocksAHero()
+	{
+		BillingStandIn.paid = true;
+		game.Tap("onTapToPlayClick");
+		game.Tap("OnButtonNextClick");
+		game.Tap("OnUnlockButtonClick");
+		Assert.Equal(250, PlayerPrefs.GetInt("totalCoins"));
+		Assert.Equal("250", game.Get<characterManager>().totalCoinsCount.text);
+		game.Tap("OnUnlockButtonClick");
+		Assert.Equal("true", PlayerPrefs.GetString("unlockPinky"));
+		Assert.Equal(0, PlayerPrefs.GetInt("totalCoins"));
+	}
 }

@@ -74,7 +74,9 @@ public class IAPManager : MonoBehaviour {
 	    
 	    public void OnItemPurchased(PurchasableVirtualItem pvi, string name) {
 	    	Debug.Log("SoomlaMessage: OnItemPurchased: " + pvi.ItemId);
-	    	
+	    	if (pvi.ItemId == MyAssetStore.SOOMLA_250COINS) {
+	    		PlayerPrefs.SetInt ("totalCoins", PlayerPrefs.GetInt ("totalCoins") + 250);
+	    	}
 	    }
 	    
 	        public void OnMarketPurchaseStarted(PurchasableVirtualItem pvi) {
