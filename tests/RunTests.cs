@@ -241,7 +241,7 @@ public class RunTests : GameTest
 		game.Key(KeyCode.Space);
 		game.Key(KeyCode.Space);
 		Assert.Equal(29f, runner.rigidbody.velocity.y, 3);
-		Assert.Equal(new Vector3(0f, 0f, -10f).ToString(), camera.transform.position.ToString());
+		Assert.Equal(new[] { 0f, 0f, -10f }, new[] { camera.transform.position.x, camera.transform.position.y, camera.transform.position.z });
 		Assert.Contains(game.Objects(), o => o.name == "Cactus" && o.transform.position.x == -10f && o.transform.position.y == -2f);
 
 		game.Key(KeyCode.A);

@@ -10,7 +10,6 @@ namespace ChartboostSDK
 {
 	public enum CBImpressionError
 	{
-		Internal,
 		NoAdFound
 	}
 

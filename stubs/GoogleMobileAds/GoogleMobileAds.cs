@@ -9,15 +9,12 @@ namespace GoogleMobileAds.Api
 {
 	public enum Gender
 	{
-		Unknown,
-		Male,
-		Female
+		Male
 	}
 
 	public enum AdPosition
 	{
-		Top,
-		Bottom
+		Top
 	}
 
 	public sealed class AdSize

@@ -24,21 +24,16 @@ namespace Soomla.Store
 	{
 		public PurchaseWithMarket(string productId, double price)
 		{
-			ProductId = productId;
 		}
-
-		public string ProductId { get; private set; }
 	}
 
 	public abstract class PurchasableVirtualItem
 	{
 		public string ItemId;
-		public PurchaseType PurchaseType;
 
 		protected PurchasableVirtualItem(string name, string description, string itemId, PurchaseType purchaseType)
 		{
 			ItemId = itemId;
-			PurchaseType = purchaseType;
 		}
 	}
 

@@ -32,8 +32,6 @@ namespace UnityEngine
 		public void SetBool(string name, bool value) { parameters[name] = value; }
 		public void SetInteger(string name, int value) { parameters[name] = value; }
 		/// <summary>*host*</summary>
-		public bool GetBool(string name) { return parameters.TryGetValue(name, out object value) && (bool)value; }
-		/// <summary>*host*</summary>
 		public int GetInteger(string name) { return parameters.TryGetValue(name, out object value) ? (int)value : 0; }
 	}
 

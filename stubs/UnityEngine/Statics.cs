@@ -24,8 +24,6 @@ namespace UnityEngine
 		public static int GetInt(string key, int defaultValue) { return values.TryGetValue(key, out object value) && value is int number ? number : defaultValue; }
 		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue) { return values.TryGetValue(key, out object value) && value is string text ? text : defaultValue; }
-		/// <summary>*host*</summary>
-		public static void DeleteAll() { values.Clear(); }
 	}
 
 	public static class Application
