@@ -9,6 +9,16 @@ public class RunTests : GameTest
 	HUDScript Hud { get { return game.Get<HUDScript>(); } }
 	GameObject Player { get { return GameObject.FindGameObjectWithTag("Player"); } }
 
+	/// <summary>The run that collected one coin ended: Retry loaded with the score, best, coins and total saved.</summary>
+	void AssertRunSaved(int score, int totalCoins)
+	{
+		Assert.Equal("Retry", Application.loadedLevelName);
+		Assert.Equal(score, PlayerPrefs.GetInt("myScore"));
+		Assert.Equal(score, PlayerPrefs.GetInt("CurrentScore"));
+		Assert.Equal(1, PlayerPrefs.GetInt("currentCoins"));
+		Assert.Equal(totalCoins, PlayerPrefs.GetInt("totalCoins"));
+	}
+
 	float Alpha(int icon)
 	{
 		return Hud.livesR[icon].GetComponent<Image>().color.a;
@@ -82,11 +92,7 @@ public class RunTests : GameTest
 		game.Touch("Cactus");
 		int score = Hud.counter;
 		game.Touch("Cactus");
-		Assert.Equal("Retry", Application.loadedLevelName);
-		Assert.Equal(score, PlayerPrefs.GetInt("myScore"));
-		Assert.Equal(score, PlayerPrefs.GetInt("CurrentScore"));
-		Assert.Equal(1, PlayerPrefs.GetInt("currentCoins"));
-		Assert.Equal(6, PlayerPrefs.GetInt("totalCoins"));
+		AssertRunSaved(score, 6);
 		Assert.Equal(0, CoinGenerator.coinsCollected);
 	}
 
@@ -117,11 +123,7 @@ public class RunTests : GameTest
 		game.Touch("Coin");
 		int score = Hud.counter;
 		game.Touch("Destroyer");
-		Assert.Equal("Retry", Application.loadedLevelName);
-		Assert.Equal(score, PlayerPrefs.GetInt("myScore"));
-		Assert.Equal(score, PlayerPrefs.GetInt("CurrentScore"));
-		Assert.Equal(1, PlayerPrefs.GetInt("currentCoins"));
-		Assert.Equal(1, PlayerPrefs.GetInt("totalCoins"));
+		AssertRunSaved(score, 1);
 	}
 
 	[Fact]
