@@ -19,7 +19,7 @@ namespace UnityEngine
 		internal static List<GameObject> objects = new List<GameObject>();
 		static List<Invocation> invocations = new List<Invocation>();
 		static List<KeyValuePair<Object, double>> destructions = new List<KeyValuePair<Object, double>>();
-		static Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+		static Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		static double time, fixedTime;
 		internal static string levelToLoad;
 		internal static KeyCode keyDown;
@@ -198,9 +198,8 @@ namespace UnityEngine
 		/// </summary>
 		public static bool Call(MonoBehaviour target, string method, object argument)
 		{
-			string key = target.GetType().FullName + "." + method;
-			if (!methods.TryGetValue(key, out MethodInfo info))
-				methods[key] = info = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).FirstOrDefault(m => m.Name == method);
+			if (!methods.TryGetValue((target.GetType(), method), out MethodInfo info))
+				methods[(target.GetType(), method)] = info = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).FirstOrDefault(m => m.Name == method);
 			if (info == null)
 				return false;
 			try
