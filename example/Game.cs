@@ -63,10 +63,11 @@ public class Game
 		Step();
 	}
 
-	/// <summary>Presses the key for one frame as long as a physics step, so that FixedUpdate sees it once.</summary>
+	/// <summary>Presses the key for one frame, then runs a frame as long as a physics step, in which FixedUpdate acts on it.</summary>
 	public void Key(KeyCode key)
 	{
 		PlayerLoop.PressKey(key);
+		Step();
 		Step(PlayerLoop.fixedStep);
 	}
 

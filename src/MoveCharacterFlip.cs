@@ -13,6 +13,8 @@ public class MoveCharacterFlip : MonoBehaviour {
 	int jumpCount = 0;
 	private GameObject prefab;
 	public GameObject bullet;
+	bool jumpPressed;
+	bool firePressed;
 
 	int _currentAnimationState = STATE_RUN;
 	string _currentDirection = "left";
@@ -22,6 +24,13 @@ public class MoveCharacterFlip : MonoBehaviour {
 		animator = GetComponent<Animator>();
 	}
 
+	// Key presses are read each frame and kept for the next physics step, since FixedUpdate can
+	// run no time or several times in one frame.
+	void Update () {
+		jumpPressed |= Input.GetKeyDown (KeyCode.Space);
+		firePressed |= Input.GetKeyDown (KeyCode.A);
+	}
+
 	void FixedUpdate (){
 		// Moves 0.3 units right every physics step, so speed follows the fixed timestep rather
 		// than the frame rate.
@@ -29,8 +38,8 @@ public class MoveCharacterFlip : MonoBehaviour {
                                          transform.position.y,
                                          transform.position.z);
 
-		if (Input.GetKeyDown (KeyCode.Space)) {
-			
+		if (jumpPressed) {
+			jumpPressed = false;
 			changeState(STATE_JUMP_START);
 
 			// Two jumps are allowed before landing, and the first push (950) is stronger than the
@@ -50,8 +59,8 @@ public class MoveCharacterFlip : MonoBehaviour {
 			
 		}
 		
-		if (Input.GetKeyDown (KeyCode.A)) {
-			
+		if (firePressed) {
+			firePressed = false;
 			onFireClick();
 			
 		}

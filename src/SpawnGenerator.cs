@@ -22,7 +22,7 @@ public class SpawnGenerator : MonoBehaviour
 	
 	void Spawn()
 	{
-		for(int i = 0; i < platformspawner.Length -1;i++)
+		for(int i = 0; i < platformspawner.Length;i++)
 		{
 			
 			platformspawner[i].SetActive(false);

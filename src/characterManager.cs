@@ -325,6 +325,7 @@ public class characterManager : MonoBehaviour {
 			if(PlayerPrefs.GetInt("totalCoins") < 250)
 			{
 				inAppGO.SendMessage("buy250Coins");
+				CancelInvoke("addInappCoins");
 				// The first refresh runs immediately, then once every second.
 				InvokeRepeating("addInappCoins",0,1);
 
@@ -347,6 +348,7 @@ public class characterManager : MonoBehaviour {
 			if(PlayerPrefs.GetInt("totalCoins") < 500)
 			{
 				inAppGO.SendMessage("buy250Coins");
+				CancelInvoke("addInappCoins");
 				InvokeRepeating("addInappCoins",0,1);
 				
 			}
@@ -365,6 +367,7 @@ public class characterManager : MonoBehaviour {
 			if(PlayerPrefs.GetInt("totalCoins") < 750)
 			{
 				inAppGO.SendMessage("buy250Coins");
+				CancelInvoke("addInappCoins");
 				InvokeRepeating("addInappCoins",0,1);
 				
 			}
@@ -383,6 +386,7 @@ public class characterManager : MonoBehaviour {
 			if(PlayerPrefs.GetInt("totalCoins") < 1000)
 			{
 				inAppGO.SendMessage("buy250Coins");
+				CancelInvoke("addInappCoins");
 				InvokeRepeating("addInappCoins",0,1);
 				
 			}
@@ -401,6 +405,7 @@ public class characterManager : MonoBehaviour {
 			if(PlayerPrefs.GetInt("totalCoins") < 1250)
 			{
 				inAppGO.SendMessage("buy250Coins");
+				CancelInvoke("addInappCoins");
 				InvokeRepeating("addInappCoins",0,1);
 				
 			}
@@ -419,6 +424,7 @@ public class characterManager : MonoBehaviour {
 			if(PlayerPrefs.GetInt("totalCoins") < 1500)
 			{
 				inAppGO.SendMessage("buy250Coins");
+				CancelInvoke("addInappCoins");
 				InvokeRepeating("addInappCoins",0,1);
 				
 			}
@@ -464,6 +470,7 @@ public class characterManager : MonoBehaviour {
 	public void onButtonBuyClick()
 	{
 		inAppGO.SendMessage("buy250Coins");
+		CancelInvoke("addInappCoins");
 		InvokeRepeating("addInappCoins",0,1);
 	}
 

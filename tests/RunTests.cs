@@ -250,6 +250,11 @@ public class RunTests : GameTest
 		Assert.Equal(10f, game.Objects().Single(o => o.name == "FlipBullet").rigidbody.velocity.x);
 		game.Wait(0.5f);
 		Assert.Equal(0, Count("FlipBullet"));
+		// A press in a frame that holds several physics steps fires once; a second shot works too.
+		PlayerLoop.PressKey(KeyCode.A);
+		game.Step(0.05f);
+		game.Step(PlayerLoop.fixedStep);
+		Assert.Equal(10f, game.Objects().Single(o => o.name == "FlipBullet").rigidbody.velocity.x);
 		Assert.DoesNotContain("Exception", log.ToString());
 
 		game.Touch("FlipSwitch");

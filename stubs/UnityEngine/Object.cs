@@ -176,6 +176,11 @@ namespace UnityEngine
 			PlayerLoop.Invoke(this, methodName, time, repeatRate);
 		}
 
+		public void CancelInvoke(string methodName)
+		{
+			PlayerLoop.CancelInvoke(this, methodName);
+		}
+
 		public static void print(object message)
 		{
 			Debug.Log(message);

@@ -168,6 +168,11 @@ namespace UnityEngine
 			invocations.Add(new Invocation { target = target, method = method, due = time + delay, repeat = repeat });
 		}
 
+		internal static void CancelInvoke(MonoBehaviour target, string method)
+		{
+			invocations.RemoveAll(i => i.target == target && i.method == method);
+		}
+
 		/// <summary>
 		/// A contact between two objects with colliders: OnTriggerEnter with the other's collider
 		/// when either is a trigger, else OnCollisionEnter, to the scripts of both.
