@@ -15,7 +15,7 @@ public class MainSceneController : MonoBehaviour {
 		
 		Debug.Log(PlayerPrefs.GetString("CharacterSelected"));
 
-		string selectedPlayer = (PlayerPrefs.GetString("CharacterSelected"));
+		string selectedPlayer = PlayerPrefs.GetString("CharacterSelected");
 
 		// Only the first two entries are matched by name; any other saved value, including an
 		// unset one, activates the third entry.

@@ -62,6 +62,6 @@ public class SpawnGenerator : MonoBehaviour
 		Instantiate(platformspawner[value2],transform.position, Quaternion.identity);
 		// The integer overload excludes spawnMax, so spawnMin 2 and spawnMax 5 give waits of 2, 3
 		// or 4 whole seconds.
-		Invoke("Spawn", (float)Random.Range(spawnMin,spawnMax));
+		Invoke("Spawn", Random.Range(spawnMin,spawnMax));
 	}
 }

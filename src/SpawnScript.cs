@@ -30,7 +30,7 @@ public class SpawnScript : MonoBehaviour
 		value = Random.Range(0,obj.Length);
 		Instantiate(obj[value],transform.position, Quaternion.identity);
 		// The max is excluded here, so spawnMax must exceed spawnMin to vary the delay.
-		Invoke("Spawn", (float)Random.Range(spawnMin,spawnMax));
+		Invoke("Spawn", Random.Range(spawnMin,spawnMax));
 
 	}
 }
