@@ -52,7 +52,7 @@ public class HUDScript : MonoBehaviour {
 		}
 		// Three lives lost ends the run: saves score and coins, keeps the best score, then loads
 		// Retry.
-		if(Lifecounter == 3 ) {
+		if(Lifecounter == maxLives ) {
 			Debug.Log("Life COUNTER "+Lifecounter);
 			PlayerPrefs.SetInt("myScore", GameObject.Find("Main Camera").GetComponent<HUDScript>().counter);
 			PlayerPrefs.SetInt("currentCoins", CoinGenerator.coinsCollected);

@@ -44,21 +44,21 @@ public class JumpScript : MonoBehaviour
 			{
 				character.rigidbody.AddForce (Vector2.up * 62);
 
-				transform.gameObject.GetComponent<MoveCharacter>().changeState(1);
+				transform.gameObject.GetComponent<MoveCharacter>().changeState(MoveCharacter.STATE_JUMP_START);
 				
 			} 
 			else if(_isGrounded == false) 
 			{
 				character.rigidbody.AddForce (Vector2.up * 40);
 
-			    transform.gameObject.GetComponent<MoveCharacter>().changeState(1);
+			    transform.gameObject.GetComponent<MoveCharacter>().changeState(MoveCharacter.STATE_JUMP_START);
 				
 				
 			} 
 			else 
 			{
 				character.rigidbody.AddForce (Vector2.up * 40);
-				transform.gameObject.GetComponent<MoveCharacter>().changeState(1);
+				transform.gameObject.GetComponent<MoveCharacter>().changeState(MoveCharacter.STATE_JUMP_START);
 			}
 		}
 		jumpCount++;
