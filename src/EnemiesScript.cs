@@ -24,10 +24,10 @@ public class EnemiesScript : MonoBehaviour {
 	}
 	
 	void FixedUpdate () {
-		MovePlayer ();
+		MoveEnemy ();
 	}
 
-	void MovePlayer(){
+	void MoveEnemy(){
 		Vector3 pos = transform.localPosition;
 		// Past -30 on local x the enemy jumps back to where it started instead of being destroyed.
 		if (pos.x < -30.0f) {

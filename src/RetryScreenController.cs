@@ -16,8 +16,8 @@ public class RetryScreenController : MonoBehaviour {
 	public GoogleAnalyticsV3 googleAnalytics;
 	public GameObject iAPPGO;
 	public GameObject removeAdsButton;
-	GameObject interstitialAd;
-	string temp;
+	GameObject adMobGO;
+	string selectedCharacter;
 
 	// Use this for initialization
 	void Start () {
@@ -26,7 +26,7 @@ public class RetryScreenController : MonoBehaviour {
 		// null.
 		iAPPGO = GameObject.FindGameObjectWithTag("IAP");
 
-		interstitialAd = GameObject.FindGameObjectWithTag("Admob");
+		adMobGO = GameObject.FindGameObjectWithTag("Admob");
 
 		googleAnalytics.LogScreen(new AppViewHitBuilder()
 		                          .SetScreenName("OnRetryScene"));
@@ -47,7 +47,7 @@ public class RetryScreenController : MonoBehaviour {
 		Invoke ("ShowAd", 1.0f);
 
 		// The saved hero value is kept because Play Again loads it as a scene name.
-		temp = PlayerPrefs.GetString("CharacterSelected");
+		selectedCharacter = PlayerPrefs.GetString("CharacterSelected");
 	}
 
 
@@ -57,7 +57,7 @@ public class RetryScreenController : MonoBehaviour {
 		// An unset key reads as 0.
 		if(PlayerPrefs.GetInt("ads") != 0)
 		{
-			interstitialAd.GetComponent<AdMobScript>().ShowAd();
+			adMobGO.GetComponent<AdMobScript>().ShowAd();
 		}
 
 		if(PlayerPrefs.GetInt("ads") == 0)
@@ -122,7 +122,7 @@ public class RetryScreenController : MonoBehaviour {
 
 		// Resets the per-run coin count before reloading, so the next run starts from zero.
 		CoinGenerator.coinsCollected = 0;
-		Application.LoadLevel(temp);
+		Application.LoadLevel(selectedCharacter);
 	}
 		
 	public void gotoMainMenu()

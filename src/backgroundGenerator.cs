@@ -300,58 +300,57 @@ public class backgroundGenerator : MonoBehaviour {
         if (whichCharacter.Equals(pinky) || whichCharacter.Equals(pirate))
         {
             // The components are 197, 240 and 150 out of 255, which comes to about 0.77, 0.94 and
-            // 0.59. Because green is the largest channel, the sprites tint toward green despite
-            // the variable's name.
-            Color pinkColor = new Color(197 / 255f, 240 / 255f, 150 / 255f);
+            // 0.59. Because green is the largest channel, the sprites tint toward green.
+            Color greenColor = new Color(197 / 255f, 240 / 255f, 150 / 255f);
 
 
             // The lava layers and the destroyers are left out of every branch, so they always keep
             // their authored colour.
-            staticBackground1.GetComponent<SpriteRenderer>().color = pinkColor;
-            cloudsBack1.GetComponent<SpriteRenderer>().color = pinkColor;
-            cloudsBack2.GetComponent<SpriteRenderer>().color = pinkColor;
-            cloudsFront1.GetComponent<SpriteRenderer>().color = pinkColor;
-            cloudsFront2.GetComponent<SpriteRenderer>().color = pinkColor;
-            building1.GetComponent<SpriteRenderer>().color = pinkColor;
-            building2.GetComponent<SpriteRenderer>().color = pinkColor;
-            tripod1a.GetComponent<SpriteRenderer>().color = pinkColor;
-            tripod1b.GetComponent<SpriteRenderer>().color = pinkColor;
-            tripod1c.GetComponent<SpriteRenderer>().color = pinkColor;
-            tripod2a.GetComponent<SpriteRenderer>().color = pinkColor;
-            tripod2b.GetComponent<SpriteRenderer>().color = pinkColor;
-            tripod2c.GetComponent<SpriteRenderer>().color = pinkColor;
-            animatedAlien1.GetComponent<SpriteRenderer>().color = pinkColor;
-            animatedAlien2.GetComponent<SpriteRenderer>().color = pinkColor;
+            staticBackground1.GetComponent<SpriteRenderer>().color = greenColor;
+            cloudsBack1.GetComponent<SpriteRenderer>().color = greenColor;
+            cloudsBack2.GetComponent<SpriteRenderer>().color = greenColor;
+            cloudsFront1.GetComponent<SpriteRenderer>().color = greenColor;
+            cloudsFront2.GetComponent<SpriteRenderer>().color = greenColor;
+            building1.GetComponent<SpriteRenderer>().color = greenColor;
+            building2.GetComponent<SpriteRenderer>().color = greenColor;
+            tripod1a.GetComponent<SpriteRenderer>().color = greenColor;
+            tripod1b.GetComponent<SpriteRenderer>().color = greenColor;
+            tripod1c.GetComponent<SpriteRenderer>().color = greenColor;
+            tripod2a.GetComponent<SpriteRenderer>().color = greenColor;
+            tripod2b.GetComponent<SpriteRenderer>().color = greenColor;
+            tripod2c.GetComponent<SpriteRenderer>().color = greenColor;
+            animatedAlien1.GetComponent<SpriteRenderer>().color = greenColor;
+            animatedAlien2.GetComponent<SpriteRenderer>().color = greenColor;
 
-            largePlatforms[0].GetComponent<SpriteRenderer>().color = pinkColor;
-            largePlatforms[1].GetComponent<SpriteRenderer>().color = pinkColor;
-            largePlatforms[2].GetComponent<SpriteRenderer>().color = pinkColor;
-            largePlatforms[3].GetComponent<SpriteRenderer>().color = pinkColor;
-            largePlatforms[4].GetComponent<SpriteRenderer>().color = pinkColor;
-            largePlatforms[5].GetComponent<SpriteRenderer>().color = pinkColor;
-            largePlatforms[6].GetComponent<SpriteRenderer>().color = pinkColor;
+            largePlatforms[0].GetComponent<SpriteRenderer>().color = greenColor;
+            largePlatforms[1].GetComponent<SpriteRenderer>().color = greenColor;
+            largePlatforms[2].GetComponent<SpriteRenderer>().color = greenColor;
+            largePlatforms[3].GetComponent<SpriteRenderer>().color = greenColor;
+            largePlatforms[4].GetComponent<SpriteRenderer>().color = greenColor;
+            largePlatforms[5].GetComponent<SpriteRenderer>().color = greenColor;
+            largePlatforms[6].GetComponent<SpriteRenderer>().color = greenColor;
 
-            mediumPlatform1.GetComponent<SpriteRenderer>().color = pinkColor;
-            mediumPlatform2.GetComponent<SpriteRenderer>().color = pinkColor;
-            smallPlatform1.GetComponent<SpriteRenderer>().color = pinkColor;
-            smallPlatform2.GetComponent<SpriteRenderer>().color = pinkColor;
+            mediumPlatform1.GetComponent<SpriteRenderer>().color = greenColor;
+            mediumPlatform2.GetComponent<SpriteRenderer>().color = greenColor;
+            smallPlatform1.GetComponent<SpriteRenderer>().color = greenColor;
+            smallPlatform2.GetComponent<SpriteRenderer>().color = greenColor;
 
-            largealien1.GetComponent<SpriteRenderer>().color = pinkColor;
-            largealien2.GetComponent<SpriteRenderer>().color = pinkColor;
-            largealien3.GetComponent<SpriteRenderer>().color = pinkColor;
-            largealien4.GetComponent<SpriteRenderer>().color = pinkColor;
-            largealien5.GetComponent<SpriteRenderer>().color = pinkColor;
+            largealien1.GetComponent<SpriteRenderer>().color = greenColor;
+            largealien2.GetComponent<SpriteRenderer>().color = greenColor;
+            largealien3.GetComponent<SpriteRenderer>().color = greenColor;
+            largealien4.GetComponent<SpriteRenderer>().color = greenColor;
+            largealien5.GetComponent<SpriteRenderer>().color = greenColor;
 
-            mediumalien1.GetComponent<SpriteRenderer>().color = pinkColor;
-            mediumalien2.GetComponent<SpriteRenderer>().color = pinkColor;
-            mediumalien3.GetComponent<SpriteRenderer>().color = pinkColor;
+            mediumalien1.GetComponent<SpriteRenderer>().color = greenColor;
+            mediumalien2.GetComponent<SpriteRenderer>().color = greenColor;
+            mediumalien3.GetComponent<SpriteRenderer>().color = greenColor;
 
-            mediumDoubleLayer.GetComponent<SpriteRenderer>().color = pinkColor;
+            mediumDoubleLayer.GetComponent<SpriteRenderer>().color = greenColor;
 
-            predefinedlarge1.GetComponent<SpriteRenderer>().color = pinkColor;
-            predefinedlarge2.GetComponent<SpriteRenderer>().color = pinkColor;
-            predefinedlarge3.GetComponent<SpriteRenderer>().color = pinkColor;
-            predefinedmedium.GetComponent<SpriteRenderer>().color = pinkColor;
+            predefinedlarge1.GetComponent<SpriteRenderer>().color = greenColor;
+            predefinedlarge2.GetComponent<SpriteRenderer>().color = greenColor;
+            predefinedlarge3.GetComponent<SpriteRenderer>().color = greenColor;
+            predefinedmedium.GetComponent<SpriteRenderer>().color = greenColor;
         }
 
         if (whichCharacter.Equals(clivecop) || whichCharacter.Equals(captain))
