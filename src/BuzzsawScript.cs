@@ -42,7 +42,6 @@ public class BuzzsawScript : MonoBehaviour {
 			hud.decreaseLive(1);
 			
 			// play player hurt effect.
-			//NOTED: use col.transform.position instead of this.transform.position here.
 			Instantiate(hitPlayerEffect,col.transform.position, Quaternion.identity);
 		
 		}
