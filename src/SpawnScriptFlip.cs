@@ -26,7 +26,7 @@ public class SpawnScriptFlip : MonoBehaviour
 		if(!isColliderClicked)
 			{
 				// Negating the position mirrors the spawn point through the world origin.
-				Instantiate(obj[value],(-transform.position), Quaternion.identity);			
+				Instantiate(obj[value],-transform.position, Quaternion.identity);			
 			}
 
 			
